@@ -91,6 +91,10 @@ namespace UPRequest.Tests
 				new[] { "Flt_UseDefault", "Flt_ViewNameLike", "Flt_Category", "Flt_FromCategory", "Flt_UniqueID", "Set_UseDefault", "Set_HideExistingDocuments", "Set_MaxRecords", "Set_ContinuousRun", "Parameters", "ResponseDone" }.Select(c => First[c]));
 			Assert.Equal(new object[] { "1", "", "0", "", "0", "0", "1", 5, "1" },
 				new[] { "Flt_UseDefault", "Flt_ViewNameLike", "Flt_Category", "Flt_FromCategory", "Flt_UniqueID", "Set_UseDefault", "Set_HideExistingDocuments", "Set_MaxRecords", "Set_ContinuousRun" }.Select(c => Second[c]));
+			Web(out xmlResponse).EnumRequests(ref xmlResponse, "ACME", "admin", false, false);
+			XmlNode Listed= xmlResponse.SelectSingleNode("//Request[@description='first']");
+			Web(out xmlResponse).DeleteRequest(ref xmlResponse, "ACME", DateTime.Parse(Listed.Attributes["date"].Value), Listed.Attributes["guid"].Value);
+			Assert.Equal("True", xmlResponse.SelectSingleNode("//Deleted").InnerText);
 		}
 
 		[Fact]
