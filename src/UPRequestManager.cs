@@ -143,7 +143,7 @@ namespace UPRequest
 			M4GOUPRequest.UP_TasksRow drUPtask= null;
 			this.GetFirst(bRequest, out daUPrequest, out drUPrequest, bTask, out daUPtask, out drUPtask);
 
-			int CurrentCompany= m_CurrentCompany;
+			ArrayList aTriedCompanies= new ArrayList();
 			if(m_CurrentCompany >= 0 && m_CurrentCompany < m_aCompanies.Count)
 			{
 				bool bTryNextCompany;
@@ -151,6 +151,7 @@ namespace UPRequest
 				do
 				{
 					bDone= false;
+					aTriedCompanies.Add(m_CurrentCompany);
 					bool bResult;
 					if(drUPrequest != null) 
 					{
@@ -163,7 +164,7 @@ namespace UPRequest
 					if(bResult == false && bTryNextCompany == true)
 					{
 						GetFirst(bRequest, out daUPrequest, out drUPrequest, bTask, out daUPtask, out drUPtask);
-						if(CurrentCompany != m_CurrentCompany) bDone= true;
+						if(aTriedCompanies.Contains(m_CurrentCompany) == false) bDone= true;
 					}
 					if(bDone == false) return bResult;
 				} while(bDone == true);

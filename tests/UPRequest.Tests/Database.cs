@@ -26,7 +26,12 @@ namespace UPRequest.Tests
 		public readonly string ConnectionString;
 		private readonly Process m_Server;
 
-		public Database()
+		public Database() : this("ACME") {}
+
+		/// <summary>
+		/// A company database of its own (the tests of several companies start a second one)
+		/// </summary>
+		internal Database(string Name)
 		{
 			string Root= AppDomain.CurrentDomain.BaseDirectory;
 			while(Directory.Exists(Path.Combine(Root, "stubs")) == false) Root= Path.GetDirectoryName(Root.TrimEnd('/'));
@@ -36,9 +41,9 @@ namespace UPRequest.Tests
 			int Port= ((IPEndPoint)Free.LocalEndpoint).Port;
 			Free.Stop();
 			Directory.CreateDirectory(Folder);
-			m_Server= Process.Start(new ProcessStartInfo("dotnet", string.Format("\"{0}\" {1} \"{2}\" \"{3}\"", Server, Port, Path.Combine(Folder, "ACME.db"), Path.Combine(Root, "src", "M4GOUPRequest.sql"))) { UseShellExecute= false, RedirectStandardOutput= true });
+			m_Server= Process.Start(new ProcessStartInfo("dotnet", string.Format("\"{0}\" {1} \"{2}\" \"{3}\"", Server, Port, Path.Combine(Folder, Name+".db"), Path.Combine(Root, "src", "M4GOUPRequest.sql"))) { UseShellExecute= false, RedirectStandardOutput= true });
 			m_Server.StandardOutput.ReadLine();
-			ConnectionString= "Data Source=127.0.0.1,"+Port+";Initial Catalog=ACME;User ID=sa;Password=sa";
+			ConnectionString= "Data Source=127.0.0.1,"+Port+";Initial Catalog="+Name+";User ID=sa;Password=sa";
 		}
 
 		public void Dispose()
@@ -69,12 +74,12 @@ namespace UPRequest.Tests
 			Insert("UP_Jobs", new { Code= "EXP", Description= "Export invoices", RequestType= Export, OkWhenNoRecords= "1" });
 		}
 
-		protected void Settings(string Requests= "Object,Import,Export,Shell,SQL", bool NotifySuccess= true, bool NotifyFailure= true, bool Async= true, bool Password= true)
+		protected void Settings(string Requests= "Object,Import,Export,Shell,SQL", bool NotifySuccess= true, bool NotifyFailure= true, bool Async= true, bool Password= true, Database Other= null)
 		{
 			string Company= string.Format("ConnectionString=\"{0}\";Requests={1};NotifySuccess={2};NotifyFailure={3};DefaultUser=admin", m_Db.ConnectionString, Requests, NotifySuccess, NotifyFailure);
 			new XDocument(new XElement("configuration", new XElement("userSettings", new XElement("UPService.Properties.Settings",
 				Setting("FirstRequestTimerSeconds", "0"), Setting("RequestTimerSeconds", "1"), Setting("UPOnLineAsync", Async.ToString()),
-				Setting("M4GOLogFolder", Path.Combine(Database.Folder, "m4go")), Setting("Company_ACME", Company),
+				Setting("M4GOLogFolder", Path.Combine(Database.Folder, "m4go")), Setting("Company_ACME", Company), Other != null ? Setting("Company_BETA", Company.Replace(m_Db.ConnectionString, Other.ConnectionString)) : null,
 				Password ? Setting("M4GO_admin", "AII8txKcF4i9MfN60+R8eg==") : null)))).Save(ConfigFile);
 			UPManager.ConfigFile= ConfigFile;
 		}

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
@@ -19,6 +20,48 @@ namespace UPRequest.Tests
 			Assert.Equal("1", Row("G1")["ResponseDone"]);
 			Assert.Equal("0", Row("G1")["ResponseFailed"]);
 			Assert.Equal(1, Row("G1")["ResponseRecordCount"]);
+		}
+
+		/// <summary>
+		/// The service manager with its timer tick at hand: calls FirstError at its first error, and gives up past five
+		/// </summary>
+		private class TickingManager : UPRequestManager
+		{
+			public int Errors;
+			private readonly Action m_FirstError;
+
+			public TickingManager(Action FirstError) : base("test", true)
+			{
+				m_FirstError= FirstError;
+				ArrayList aBadCompanies= new ArrayList();
+				LoadCompanies(ref aBadCompanies);
+			}
+
+			public void Tick()
+			{
+				ExecuteService();
+			}
+
+			protected override void WriteLog(string Kind, string Message, int EventID)
+			{
+				base.WriteLog(Kind, Message, EventID);
+				if(Kind == "Error" && ++Errors == 1) m_FirstError();
+				if(Kind == "Error" && Errors > 5) throw new InvalidOperationException("The service keeps trying");
+			}
+		}
+
+		[Fact]
+		public void ServiceTriesEachOtherCompanyOnceWhenARequestCantRun()
+		{
+			using(Database Beta= new Database("BETA"))
+			{
+				new ServiceManagerTests(Beta).Request("G2", "NOJOB", Past);
+				Settings(Other: Beta);
+				Request("G1", "NOJOB", Past);
+				TickingManager Manager= new TickingManager(() => Sql("DELETE FROM UP_OnLine_Requests"));
+				Manager.Tick();
+				Assert.Equal(2, Manager.Errors);
+			}
 		}
 
 		[Fact]
