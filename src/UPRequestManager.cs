@@ -895,8 +895,10 @@ namespace UPRequest
 				{
 					M4GOUPRequestTableAdapters.UP_TasksTableAdapter daUPTask= new M4GOUPRequestTableAdapters.UP_TasksTableAdapter();
 					daUPTask.Connection= Comp.NewSqlConnection();
-					dtUPTasks= new M4GOUPRequest.UP_TasksDataTable();
-					daUPTask.Enum(dtUPTasks, "");
+					M4GOUPRequest.UP_TasksDataTable dtCompanyTasks= new M4GOUPRequest.UP_TasksDataTable();
+					daUPTask.Enum(dtCompanyTasks, "");
+					if(dtUPTasks == null) dtUPTasks= dtCompanyTasks;
+					else dtUPTasks.Merge(dtCompanyTasks);
 				}
 			}
 			return dtUPTasks;
@@ -1175,8 +1177,10 @@ namespace UPRequest
 				{
 					M4GOUPRequestTableAdapters.UP_TasksStepsTableAdapter daTaskStep= new M4GOUPRequestTableAdapters.UP_TasksStepsTableAdapter();
 					daTaskStep.Connection= Comp.NewSqlConnection();
-					dtTaskStep= new M4GOUPRequest.UP_TasksStepsDataTable();
-					daTaskStep.Enum(dtTaskStep, Task);
+					M4GOUPRequest.UP_TasksStepsDataTable dtCompanyTaskStep= new M4GOUPRequest.UP_TasksStepsDataTable();
+					daTaskStep.Enum(dtCompanyTaskStep, Task);
+					if(dtTaskStep == null) dtTaskStep= dtCompanyTaskStep;
+					else dtTaskStep.Merge(dtCompanyTaskStep);
 				}
 			}
 			return dtTaskStep;

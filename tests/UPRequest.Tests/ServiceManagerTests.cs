@@ -134,6 +134,12 @@ namespace UPRequest.Tests
 			Assert.Equal("first week,last week", UPRequestManager.GetMonthWeeks(drTask));
 			Assert.Equal("Monday,Friday", UPRequestManager.GetWeekDays(drTask));
 			Assert.Null(Service().GetTasks("NONE"));
+			using(Database Beta= new Database("BETA"))
+			{
+				new ServiceManagerTests(Beta).Task("IMP", 0, 0);
+				Settings(Other: Beta);
+				Assert.Equal(new[] { "T2", "T1" }, Service().GetTasks("").Select(t => t.Code));
+			}
 		}
 
 		[Fact]
@@ -142,6 +148,12 @@ namespace UPRequest.Tests
 			Insert("UP_TasksSteps", new { Task= "T1", Step= 2, Job= "EXP" });
 			Insert("UP_TasksSteps", new { Task= "T1", Step= 1, Job= "IMP" });
 			Assert.Equal(new[] { "IMP", "EXP" }, Service().GetTaskSteps("ACME", "T1").Select(s => s.Job));
+			using(Database Beta= new Database("BETA"))
+			{
+				new ServiceManagerTests(Beta).Insert("UP_TasksSteps", new { Task= "T1", Step= 3, Job= "IMP" });
+				Settings(Other: Beta);
+				Assert.Equal(new[] { 1, 2, 3 }, Service().GetTaskSteps("", "T1").Select(s => s.Step));
+			}
 		}
 
 		[Fact]
