@@ -1003,42 +1003,54 @@ namespace UPRequest
 									jobXml.Attributes.Append(processAtt);
 								}
 
+								// failure node
+								XmlElement failedXml = xmlResponse.CreateElement("OnFailure");
 								if(!jobRow.IsOnFailEMailToNull() && !string.IsNullOrEmpty(jobRow.OnFailEMailTo))
 								{
 									XmlAttribute failedMailToAtt = xmlResponse.CreateAttribute("emailto");
 									failedMailToAtt.Value = jobRow.OnFailEMailTo;
-									jobXml.Attributes.Append(failedMailToAtt);
+									failedXml.Attributes.Append(failedMailToAtt);
 								}
 								if(!jobRow.IsOnFailEMailCCNull() && !string.IsNullOrEmpty(jobRow.OnFailEMailCC))
 								{
 									XmlAttribute failedMailToAtt = xmlResponse.CreateAttribute("emailcc");
 									failedMailToAtt.Value = jobRow.OnFailEMailCC;
-									jobXml.Attributes.Append(failedMailToAtt);
+									failedXml.Attributes.Append(failedMailToAtt);
 								}
 								if(!jobRow.IsOnFailEMailBCCNull() && !string.IsNullOrEmpty(jobRow.OnFailEMailBCC))
 								{
 									XmlAttribute failedMailToAtt = xmlResponse.CreateAttribute("emailbcc");
 									failedMailToAtt.Value = jobRow.OnFailEMailBCC;
-									jobXml.Attributes.Append(failedMailToAtt);
+									failedXml.Attributes.Append(failedMailToAtt);
+								}
+								if (failedXml.HasAttributes)
+								{
+									jobXml.AppendChild(failedXml);
 								}
 
+								// success node
+								XmlElement succesXml = xmlResponse.CreateElement("OnSuccess");
 								if(!jobRow.IsOnSuccessEMailToNull() && !string.IsNullOrEmpty(jobRow.OnSuccessEMailTo))
 								{
 									XmlAttribute succesMailToAtt = xmlResponse.CreateAttribute("emailto");
 									succesMailToAtt.Value = jobRow.OnSuccessEMailTo;
-									jobXml.Attributes.Append(succesMailToAtt);
+									succesXml.Attributes.Append(succesMailToAtt);
 								}
 								if(!jobRow.IsOnSuccessEMailCCNull() && !string.IsNullOrEmpty(jobRow.OnSuccessEMailCC))
 								{
 									XmlAttribute succesMailToAtt = xmlResponse.CreateAttribute("emailcc");
 									succesMailToAtt.Value = jobRow.OnSuccessEMailCC;
-									jobXml.Attributes.Append(succesMailToAtt);
+									succesXml.Attributes.Append(succesMailToAtt);
 								}
 								if(!jobRow.IsOnSuccessEMailBCCNull() && !string.IsNullOrEmpty(jobRow.OnSuccessEMailBCC))
 								{
 									XmlAttribute succesMailToAtt = xmlResponse.CreateAttribute("emailbcc");
 									succesMailToAtt.Value = jobRow.OnSuccessEMailBCC;
-									jobXml.Attributes.Append(succesMailToAtt);
+									succesXml.Attributes.Append(succesMailToAtt);
+								}
+								if (succesXml.HasAttributes)
+								{
+									jobXml.AppendChild(succesXml);
 								}
 							}
 

@@ -59,6 +59,8 @@ namespace UPRequest.Tests
 			Assert.Equal(new[] { "EXP", "IMP" }, Attributes(xmlResponse, "//Job", "code"));
 			Web(out xmlResponse).EnumJobs(ref xmlResponse, "ACME", "IMP");
 			Assert.Equal(new[] { "A" }, Attributes(xmlResponse, "//Job", "fromsource"));
+			Assert.Equal("ko@example.com", xmlResponse.SelectSingleNode("//Job/OnFailure/@emailto").Value);
+			Assert.Equal("ok@example.com", xmlResponse.SelectSingleNode("//Job/OnSuccess/@emailto").Value);
 		}
 
 		[Fact]
