@@ -297,7 +297,7 @@ namespace UPRequest
 					drUPrequest.ResponseLogMessages= ResponseLogMessages;
 				}
 			}
-			return true;
+			return UPOnLine != null;
 		}
 
 		private bool DoRequestAsync(ref M4GOUPRequest.UP_OnLine_RequestsRow drUPrequest, M4GOUPRequest.UP_JobsRow drUPjob, string Company)
@@ -392,7 +392,7 @@ namespace UPRequest
 					}
 				}
 			}
-			return true;
+			return UPOnLine != null;
 		}
 		#endregion
 
