@@ -105,7 +105,7 @@ namespace UPRequest
 							daUPRequest.Connection= sqlConn;
 							M4GOUPRequest.UP_OnLine_RequestsDataTable dtUPRequest= new M4GOUPRequest.UP_OnLine_RequestsDataTable();
 							daUPRequest.First(dtUPRequest);
-							if(dtUPRequest.Count > 0) drUPRequest= (M4GOUPRequest.UP_OnLine_RequestsRow)dtUPRequest[0];
+							if(dtUPRequest.Count > 0) drUPRequest= dtUPRequest[0];
 							else daUPRequest= null;
 						}
 						if(bTask == true)
@@ -114,7 +114,7 @@ namespace UPRequest
 							daUPTask.Connection= sqlConn;
 							M4GOUPRequest.UP_TasksDataTable dtUPTask= new M4GOUPRequest.UP_TasksDataTable();
 							daUPTask.First(dtUPTask);
-							if(dtUPTask.Count > 0) drUPTask= (M4GOUPRequest.UP_TasksRow)dtUPTask[0];
+							if(dtUPTask.Count > 0) drUPTask= dtUPTask[0];
 							else daUPTask= null;
 						}
 						if((drUPRequest != null) && (drUPTask != null))
@@ -274,7 +274,7 @@ namespace UPRequest
 					}
 					catch(FaultException ex)
 					{
-						ReportException((Exception)ex, (int)UPEventID.RequestFailed);
+						ReportException(ex, (int)UPEventID.RequestFailed);
 						return false;
 					}
 					catch(AggregateException ex)
@@ -377,7 +377,7 @@ namespace UPRequest
 					}
 					catch(FaultException ex)
 					{
-						ReportException((Exception)ex, (int)UPEventID.RequestFailed);
+						ReportException(ex, (int)UPEventID.RequestFailed);
 						return false;
 					}
 					catch(AggregateException ex)
