@@ -624,7 +624,7 @@ namespace UPRequest
 				string TaskOnEndStep= string.Empty;
 				int StepEnded= 0;
 				int StepOfEnd= 0;
-				if(drUPjob != null && drUPrequest.RequestGUID[0] == 167 && drUPrequest.RequestGUID.LastIndexOf('§') > 1 && int.TryParse(drUPrequest.RequestGUID.Substring(drUPrequest.RequestGUID.LastIndexOf('§')+1), out StepEnded) == true)
+				if(drUPjob != null && drUPrequest.RequestGUID[0] == '§' && drUPrequest.RequestGUID.LastIndexOf('§') > 1 && int.TryParse(drUPrequest.RequestGUID.Substring(drUPrequest.RequestGUID.LastIndexOf('§')+1), out StepEnded) == true)
 				{
 					TaskOnEndStep= drUPrequest.RequestGUID.Substring(1, drUPrequest.RequestGUID.LastIndexOf('§')-1);
 				}
