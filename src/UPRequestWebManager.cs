@@ -763,9 +763,9 @@ namespace UPRequest
 					{
                         UP_JobsTableAdapter daJob = new UP_JobsTableAdapter();
                         daJob.Connection = Comp.NewSqlConnection();
-						M4GOUPRequest.UP_JobsDataTable table2 = new M4GOUPRequest.UP_JobsDataTable();
-						daJob.Enum(table2, Job);
-						if (table2.Count > 0)
+						M4GOUPRequest.UP_JobsDataTable table = new M4GOUPRequest.UP_JobsDataTable();
+						daJob.Enum(table, Job);
+						if (table.Count > 0)
 						{
 							// element
 							XmlElement companyXml = xmlResponse.CreateElement("Company");
@@ -775,7 +775,7 @@ namespace UPRequest
 							companyXml.Attributes.Append(companyAtt);
 
 							// job rows
-							foreach (M4GOUPRequest.UP_JobsRow jobRow in table2)
+							foreach (M4GOUPRequest.UP_JobsRow jobRow in table)
 							{
 								// element
 								XmlElement jobXml = xmlResponse.CreateElement("Job");
